@@ -151,7 +151,7 @@ namespace RadioPRO.ConfigurePages
                     tb1.Text = Convert.ToString(item.enumValue);
 
 
-                    stackP1.Width = longestName * 7;
+                    stackP1.Width = itemWidth;
                     stackP1.Children.Add(lbl1);
                     stackP1.Children.Add(tb1);
                     this.mainGrid.Children.Add(stackP1);

@@ -296,7 +296,23 @@ namespace RadioPRO.ConfigurePages
         private void SurroundModeCombo_DropDownClosed(object sender, EventArgs e)
         {
             ComboBox cmb = (ComboBox)sender;
-            
+            List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
+
+            GGPDevice.GGP_Setting SET_SURROUND = settings.Find(x => x.id == 0xB006);
+
+            if (SET_SURROUND.id > 0)
+            {
+                // The choice is matched by its name, as GGP_Page does for its drop-downs. "Off"
+                // writes only when the device lists it.
+                foreach (var item in SET_SURROUND.enumValueList)
+                {
+                    if (item.name == (string)cmb.SelectedItem)
+                    {
+                        GGPDev.SetSetting(GGPDevice.Group_Key_Enum.INFOTAINMENT, SET_SURROUND.key, (byte)item.key, item.key);
+                        break;
+                    }
+                }
+            }
         }
     }
 }
