@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows;
 
 namespace Logging
@@ -5,10 +7,12 @@ namespace Logging
     class LogFile
     {
         /// <summary>
-        /// Returns without writing anything, so callers cannot rely on a log file being produced.
+        /// Appends the line and a line break to log.txt in the working directory, creating the
+        /// file when it is missing.
         /// </summary>
         public static void WriteToLog(string logLine)
         {
+            File.AppendAllText("log.txt", logLine + Environment.NewLine);
         }
     }
 }
