@@ -41,9 +41,6 @@ namespace RadioPRO.Tests
 
         public HidDevices()
         {
-            // Each connect starts two workers that hold pool threads for good, and Mono adds
-            // threads slowly while they spin; without spare threads the tests stall.
-            ThreadPool.SetMinThreads(32, 32);
             Root = Path.Combine(Path.GetTempPath(), "radiopro-hid-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Root);
             Environment.SetEnvironmentVariable("RADIOPRO_HID", Root);
@@ -139,9 +136,6 @@ namespace RadioPRO.Tests
         /// </summary>
         public static void Pump(Func<bool> condition, TimeSpan time)
         {
-            // Mono's PushFrame leaves its own context behind, where xunit would then post the
-            // rest of the run.
-            SynchronizationContext context = SynchronizationContext.Current;
             Stopwatch watch = Stopwatch.StartNew();
             DispatcherFrame frame = new DispatcherFrame();
             DispatcherTimer poll = new DispatcherTimer(TimeSpan.FromMilliseconds(10), DispatcherPriority.Background,
@@ -149,7 +143,6 @@ namespace RadioPRO.Tests
             poll.Start();
             Dispatcher.PushFrame(frame);
             poll.Stop();
-            SynchronizationContext.SetSynchronizationContext(context);
         }
 
         /// <summary>
