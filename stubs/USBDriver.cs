@@ -25,6 +25,10 @@ namespace USB
         private readonly object ReadLock = new object();
 
         private string[] DeviceFolders = new string[0];
+        /// <summary>
+        /// Each device's path, read once per enumeration: USBHID asks for it several times.
+        /// </summary>
+        private string[] DevicePaths = new string[0];
         private int EnumIndex = -1;
         private string OpenFolder;
         private long ReadOffset;
@@ -43,9 +47,14 @@ namespace USB
             if (string.IsNullOrEmpty(root) || !Directory.Exists(root))
             {
                 DeviceFolders = new string[0];
-                return;
             }
-            DeviceFolders = Directory.GetDirectories(root).OrderBy(d => d, StringComparer.Ordinal).ToArray();
+            else
+            {
+                DeviceFolders = Directory.GetDirectories(root).OrderBy(d => d, StringComparer.Ordinal).ToArray();
+            }
+            DevicePaths = DeviceFolders.Select(d => Path.Combine(d, "path"))
+                .Select(f => File.Exists(f) ? File.ReadAllLines(f).FirstOrDefault() ?? string.Empty : string.Empty)
+                .ToArray();
         }
 
         /// <summary>
@@ -79,16 +88,13 @@ namespace USB
         {
             OpenFolder = null;
             HidHandle = -1;
-            for (int i = 0; i < DeviceFolders.Length; i++)
+            int index = Array.IndexOf(DevicePaths, path);
+            if (index >= 0)
             {
-                if (ReadPath(i) == path)
-                {
-                    OpenFolder = DeviceFolders[i];
-                    string input = Path.Combine(OpenFolder, "in");
-                    ReadOffset = File.Exists(input) ? new FileInfo(input).Length : 0;
-                    HidHandle = Interlocked.Increment(ref LastHandle);
-                    return;
-                }
+                OpenFolder = DeviceFolders[index];
+                string input = Path.Combine(OpenFolder, "in");
+                ReadOffset = File.Exists(input) ? new FileInfo(input).Length : 0;
+                HidHandle = Interlocked.Increment(ref LastHandle);
             }
         }
 
@@ -201,12 +207,7 @@ namespace USB
 
         private string ReadPath(int index)
         {
-            if (index < 0 || index >= DeviceFolders.Length)
-            {
-                return string.Empty;
-            }
-            string file = Path.Combine(DeviceFolders[index], "path");
-            return File.Exists(file) ? File.ReadAllLines(file).FirstOrDefault() ?? string.Empty : string.Empty;
+            return (index >= 0 && index < DevicePaths.Length) ? DevicePaths[index] : string.Empty;
         }
     }
 }
