@@ -98,10 +98,13 @@ namespace RadioPRO.Tests
                     output.CopyTo(all);
                 }
             }
+            byte[] bytes = all.ToArray();
             List<byte[]> reports = new List<byte[]>();
-            for (long i = from; i + 65 <= all.Length; i += 65)
+            for (long i = from; i + 65 <= bytes.Length; i += 65)
             {
-                reports.Add(all.ToArray().Skip((int)i).Take(65).ToArray());
+                byte[] report = new byte[65];
+                Array.Copy(bytes, i, report, 0, 65);
+                reports.Add(report);
             }
             return reports;
         }
