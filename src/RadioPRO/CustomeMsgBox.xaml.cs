@@ -21,8 +21,8 @@ namespace RadioPRO
         /// </summary>
         private static CustomeMsgBox customeMsgBox;
         /// <summary>
-        /// Result is static and not reset per call, so closing the window without a button returns
-        /// the previous answer, which is false before any click.
+        /// Result is static and reset before each box is shown, so closing the window without a
+        /// button returns false.
         /// </summary>
         private static bool Result;
         /// <summary>
@@ -74,6 +74,7 @@ namespace RadioPRO
         /// </summary>
         public static bool Show1(string Text, string btnOK, string btnCancel, Window owner)
         {
+            Result = false;
             if (Count == 0)
             {
                 Count = 1;
@@ -111,6 +112,7 @@ namespace RadioPRO
         /// </summary>
         public static bool Show(string Text, string btnCancel, Window owner)
         {
+            Result = false;
             if (Count == 0)
             {
                 Count = 1;
