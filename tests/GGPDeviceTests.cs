@@ -1,5 +1,6 @@
 using GGP;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Xunit;
@@ -40,9 +41,20 @@ namespace RadioPRO.Tests
         }
 
         /// <summary>
-        /// A GGPDevice that counts its notifications. After a reconnect UsbComm has more than one
-        /// receive worker, so packets are handed on one at a time: the notification comes after
-        /// the device has handled the packet.
+        /// A readable and writable reply for a setting with a choice bitmap: bytes 6 and 7, and
+        /// byte 37 for the choices of status bit 255.
+        /// </summary>
+        internal static byte[] ChoicesReply(ushort command, byte bits0, byte bits1, byte bit255)
+        {
+            byte[] reply = new byte[38];
+            new byte[] { 0xA0, (byte)(command >> 8), (byte)command, 1, 0xC0, 0, bits0, bits1 }.CopyTo(reply, 0);
+            reply[37] = bit255;
+            return reply;
+        }
+
+        /// <summary>
+        /// A GGPDevice that counts its notifications. Packets are handed on one at a time: the
+        /// notification comes after the device has handled the packet.
         /// </summary>
         internal class Watched
         {
@@ -110,6 +122,26 @@ namespace RadioPRO.Tests
 
             ggp.Deliver(Hid.Main, BlindSpotReply(0x05, 55, 0, 60));
             Assert.Equal(-8, ggp.Device.GetSettings(Group.CAMERA_SETTINGS).Single().value);
+        }
+
+        [Fact]
+        public void EachSettingListsOnlyItsOwnChoices()
+        {
+            Watched ggp = new Watched();
+            // Status bits 5, 3 and 1 in byte 6, 15 and 13 in byte 7: the distance and the
+            // consumption units each have some of them.
+            ggp.Deliver(Hid.Main, ChoicesReply(0x4008, 0x2A, 0xA0, 0));
+            ggp.Deliver(Hid.Main, ChoicesReply(0x4009, 0x2A, 0xA0, 0));
+            Dictionary<string, IEnumerable<string>> units = ggp.Device.GetSettings(Group.VEHICLE_SETTINGS).ToDictionary(s => s.name, s => s.enumValueList.Select(v => v.name));
+            Assert.Equal(new[] { "Miles", "Kilometers" }, units["Distance Units"]);
+            Assert.Equal(new[] { "US", "UK", "L/100km" }, units["Consuption Units"]);
+
+            // Status bits 6, 5 and 4, and 255.
+            ggp.Deliver(Hid.Main, ChoicesReply(0xA001, 0x70, 0, 0x80));
+            ggp.Deliver(Hid.Main, ChoicesReply(0xA002, 0x70, 0, 0x80));
+            Dictionary<string, IEnumerable<string>> controls = ggp.Device.GetSettings(Group.VEH_CONTROLS).ToDictionary(s => s.name, s => s.enumValueList.Select(v => v.name));
+            Assert.Equal(new[] { "Sunshade to Off", "Sunshade to On", "Toggle Sunshade" }, controls["Rear Sunshade"]);
+            Assert.Equal(new[] { "Off", "On", "Toggle Auto Start/Stop" }, controls["Auto Start/Stop"]);
         }
 
         [Fact]

@@ -1044,44 +1044,44 @@ namespace GGP
                 new Static_Setting_Config((ushort)0x4008, 3, 2, 2, "Kilometers"),
 
                 //VehSet - Consumption Units
-                new Static_Setting_Config((ushort)0x4008, 1, 0, 3, "US"),
-                new Static_Setting_Config((ushort)0x4008, 15, 14, 4, "UK"),
-                new Static_Setting_Config((ushort)0x4008, 13, 12, 5, "L/100km"),
+                new Static_Setting_Config((ushort)0x4009, 1, 0, 3, "US"),
+                new Static_Setting_Config((ushort)0x4009, 15, 14, 4, "UK"),
+                new Static_Setting_Config((ushort)0x4009, 13, 12, 5, "L/100km"),
 
                 //VehSet - Pressure Units
-                new Static_Setting_Config((ushort)0x4009, 5, 4, 1, "PSI"),
-                new Static_Setting_Config((ushort)0x4009, 3, 2, 2, "KPA"),
-                new Static_Setting_Config((ushort)0x4009, 1, 0, 3, "BAR"),
+                new Static_Setting_Config((ushort)0x400A, 5, 4, 1, "PSI"),
+                new Static_Setting_Config((ushort)0x400A, 3, 2, 2, "KPA"),
+                new Static_Setting_Config((ushort)0x400A, 1, 0, 3, "BAR"),
 
                 //VehSet - Engine Off Power Delay
-                new Static_Setting_Config((ushort)0x400A, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x400A, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400A, 3, 2, 2, "Sound Only"),
-                new Static_Setting_Config((ushort)0x400A, 1, 0, 3, "Sound and Display"),
-
-                //VehSet - Auto Park Brake
                 new Static_Setting_Config((ushort)0x400B, 7, 6, 0, "Off"),
                 new Static_Setting_Config((ushort)0x400B, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400B, 3, 2, 2, "On with Tow Bar"),
+                new Static_Setting_Config((ushort)0x400B, 3, 2, 2, "Sound Only"),
+                new Static_Setting_Config((ushort)0x400B, 1, 0, 3, "Sound and Display"),
 
-                //VehSet - Display Trip
+                //VehSet - Auto Park Brake
                 new Static_Setting_Config((ushort)0x400C, 7, 6, 0, "Off"),
                 new Static_Setting_Config((ushort)0x400C, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400C, 3, 2, 2, "Sound Only"),
-                new Static_Setting_Config((ushort)0x400C, 1, 0, 3, "Sound and Display"),
+                new Static_Setting_Config((ushort)0x400C, 3, 2, 2, "On with Tow Bar"),
 
-                //VehSet - Compass Calibration
+                //VehSet - Display Trip
                 new Static_Setting_Config((ushort)0x400D, 7, 6, 0, "Off"),
                 new Static_Setting_Config((ushort)0x400D, 5, 4, 1, "On"),
                 new Static_Setting_Config((ushort)0x400D, 3, 2, 2, "Sound Only"),
                 new Static_Setting_Config((ushort)0x400D, 1, 0, 3, "Sound and Display"),
+
+                //VehSet - Compass Calibration
+                new Static_Setting_Config((ushort)0x400F, 7, 6, 0, "Off"),
+                new Static_Setting_Config((ushort)0x400F, 5, 4, 1, "On"),
+                new Static_Setting_Config((ushort)0x400F, 3, 2, 2, "Sound Only"),
+                new Static_Setting_Config((ushort)0x400F, 1, 0, 3, "Sound and Display"),
 
                 //VehSet - Park Brake Service
                 new Static_Setting_Config((ushort)0x4011, 7, 6, 0, "Off"),
                 new Static_Setting_Config((ushort)0x4011, 5, 4, 1, "On"),
                 new Static_Setting_Config((ushort)0x4011, 3, 2, 2, "Driver and Passenger"),
                 new Static_Setting_Config((ushort)0x4011, 1, 0, 3, "Driver"),
-                new Static_Setting_Config((ushort)0x4011, 7, 6, 4, "Passenger"),
+                new Static_Setting_Config((ushort)0x4011, 15, 14, 4, "Passenger"),
 
                 //VehSet - Tire Pressure Calibration
                 new Static_Setting_Config((ushort)0x4012, 7, 6, 0, "Off"),
@@ -1156,12 +1156,11 @@ namespace GGP
                 new Static_Setting_Config((ushort)0xA001, 6, 5, 0, "Sunshade to Off"),
                 new Static_Setting_Config((ushort)0xA001, 4, 3, 1, "Sunshade to On"),
                 new Static_Setting_Config((ushort)0xA001, 255, 2, 2, "Toggle Sunshade"),
-                new Static_Setting_Config((ushort)0xA001, 5, 255, 0, "Off"),
-                new Static_Setting_Config((ushort)0xA001, 6, 255, 1, "On"),
-                new Static_Setting_Config((ushort)0xA001, 255, 4, 2, "Toggle Auto Start/Stop"),
-                new Static_Setting_Config((ushort)0xA001, 5, 255, 0, "Off"),
-                new Static_Setting_Config((ushort)0xA001, 6, 255, 1, "On"),
-                new Static_Setting_Config((ushort)0xA001, 255, 4, 2, "Toggle Auto Start/Stop")
+
+                //Vehicle Control - Auto Start/Stop
+                new Static_Setting_Config((ushort)0xA002, 5, 255, 0, "Off"),
+                new Static_Setting_Config((ushort)0xA002, 6, 255, 1, "On"),
+                new Static_Setting_Config((ushort)0xA002, 255, 4, 2, "Toggle Auto Start/Stop")
         };
 
         /// <summary>
