@@ -12,8 +12,8 @@ using Xunit;
 namespace RadioPRO.Tests
 {
     /// <summary>
-    /// UsbComm is static and its workers run until the process ends, so every test shares one
-    /// connection to one device folder of the USB stand-in, and the tests run one at a time.
+    /// UsbComm is static and its last workers run until the process ends, so every test shares
+    /// one connection to one device folder of the USB stand-in, and the tests run one at a time.
     /// </summary>
     [CollectionDefinition("USB")]
     public class UsbCollection : ICollectionFixture<HidDevices>
@@ -149,8 +149,9 @@ namespace RadioPRO.Tests
         }
 
         /// <summary>
-        /// UsbComm.CheckForConnection outside xunit's context: the workers a connect starts never
-        /// end, and in that context they would count as the test's unfinished work.
+        /// UsbComm.CheckForConnection outside xunit's context: the workers a connect starts run
+        /// until the next connect, and in that context they would count as the test's unfinished
+        /// work.
         /// </summary>
         public static bool CheckForConnection()
         {

@@ -1,6 +1,8 @@
 using Arrti;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using USB;
 using Xunit;
 using ArrtiModules = Arrti.ArrtiDevice.ArrtiModules;
@@ -9,8 +11,8 @@ using Group = GGP.GGPDevice.Group_Key_Enum;
 namespace RadioPRO.Tests
 {
     /// <summary>
-    /// The state reports UsbComm hands on at a plug or an unplug. Every connect leaves workers
-    /// behind, so all of them are seen in one unplug.
+    /// The state reports UsbComm hands on at a plug or an unplug, all seen in one unplug, so the
+    /// run connects as few times as it can.
     /// </summary>
     [Collection("USB")]
     public class PlugTests
@@ -22,10 +24,17 @@ namespace RadioPRO.Tests
             Hid = hid;
         }
 
+        private static BackgroundWorker Worker(string name)
+        {
+            return (BackgroundWorker)typeof(UsbComm).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
         [Fact]
         public void UnplugClearsTheDevicesAndTheBootloaderIsNotQueried()
         {
             long from = HidDevices.OutLength(Hid.Main);
+            BackgroundWorker receiver = Worker("ReceiveWorker");
+            BackgroundWorker transmitter = Worker("TransmiterWorker");
             GGPDeviceTests.Watched ggp = new GGPDeviceTests.Watched();
             ArrtiDevice arrti = new ArrtiDevice();
             ggp.Deliver(Hid.Main, GGPDeviceTests.ModuleBlock(0x80));
@@ -58,8 +67,22 @@ namespace RadioPRO.Tests
                 Assert.Single(HidDevices.Written(boot, 0));
                 Directory.Delete(boot, true);
                 Assert.True(HidDevices.CheckForConnection());
+
+                // An exchange goes to a RevC device when it is the one connected.
+                string revC = Hid.AddDevice("c_revc", @"\\?\hid#vid_1234&pid_0106#7&cc00cc&0&0000#{4d1e55b2-f16f-11cf-88cb-001111000030}", null);
+                Assert.True(HidDevices.CheckForConnection());
+                Assert.Equal(0x0106, UsbComm.GetConnectedPid());
+                Assert.Equal(1, UsbComm.SendReceive(0x11, new byte[] { 1, 2 }, 2, 0, null, 0));
+                Assert.Contains(HidDevices.Written(revC, 0), r => HidDevices.IsReport(r, 0x11, 2, 1, 2));
+                // Moved out, not deleted, and the disconnect not asserted: the devices' start-up
+                // requests may still be writing to it, and a failed write disconnects it too.
+                Directory.Move(revC, Hid.Root + ".revc");
+                HidDevices.CheckForConnection();
             });
             Assert.True(UsbComm.IsConnected());
+            // Each connect stops the workers of the one before.
+            HidDevices.WaitUntil(() => !receiver.IsBusy && !transmitter.IsBusy);
+            Assert.True(Worker("ReceiveWorker").IsBusy && Worker("TransmiterWorker").IsBusy);
         }
     }
 }

@@ -100,6 +100,11 @@ namespace RadioPRO.Tests
                 Assert.True(HidDevices.IsReport(HidDevices.Written(folder, 0)[0], 0x11, 2, 1, 2));
 
                 Assert.Equal(-1, hid.sendRecieveHID(0x11, new byte[] { 1, 2 }, 2, 0x12, new byte[4], 4));
+
+                // More data than a packet holds is cut to the 62 bytes its length byte gives.
+                byte[] data = Enumerable.Range(1, 70).Select(i => (byte)i).ToArray();
+                Assert.Equal(1, hid.sendRecieveHID(0x11, data, 70, 0, null, 0));
+                Assert.True(HidDevices.IsReport(HidDevices.Written(folder, 0).Last(), new byte[] { 0x11, 62 }.Concat(data.Take(62)).ToArray()));
             }
             finally
             {

@@ -460,9 +460,11 @@ namespace USB
                         usbDriver.CT_CreateFile(devicePath);
                         //retrieve the pointer    
                         IntPtr answer = System.Runtime.InteropServices.Marshal.AllocHGlobal(126);
+                        Marshal.WriteInt16(answer, 0);
                         usbDriver.CT__HidD_GetSerialNumberString(usbDriver.HidHandle, answer, 126);
                         //get serial number from the answer pointer
                         Console.WriteLine(Marshal.PtrToStringAuto(answer));
+                        Marshal.FreeHGlobal(answer);
                         break;
                     }
                 }
@@ -480,12 +482,17 @@ namespace USB
         }
 
         /// <summary>
-        /// After this, readData returns null, getSerialNumber returns an empty string and writeData
-        /// returns false. The detect methods dereference usbDriver and throw
-        /// NullReferenceException, so a new USBHID is needed to reconnect.
+        /// Closes the handle a successful detect left open. After this, readData returns null,
+        /// getSerialNumber returns an empty string and writeData returns false. The detect methods
+        /// dereference usbDriver and throw NullReferenceException, so a new USBHID is needed to
+        /// reconnect.
         /// </summary>
         public void forceDisconnect()
         {
+            if (getConnectionState())
+            {
+                usbDriver.CT_CloseHandle(usbDriver.HidHandle);
+            }
             setConnectionState(false);
             usbDriver = null;
 
@@ -557,10 +564,11 @@ namespace USB
                         int writeStatus = 0;
 
                         writeStatus = usbDriver.CT_WriteFile(usbDriver.HidHandle, ref data[0], data.Length, ref nBytesWritten, 0);
-                        // A -1 from the write starts a fresh search for the first matching device.
-                        // This packet still counts as failed.
+                        // A -1 from the write closes the handle and starts a fresh search for the
+                        // first matching device. This packet still counts as failed.
                         if (writeStatus == -1)
                         {
+                            usbDriver.CT_CloseHandle(usbDriver.HidHandle);
                             detectDevice();
                         }
                         status = ((writeStatus > 0) ? true : false);
@@ -613,11 +621,11 @@ namespace USB
                 //clear response packet
                 arrPackets[0] = (byte)sendCmd;
                 // The length byte is capped at 62 (MAX_DATA_SZ), the room left after the command
-                // and length bytes.
+                // and length bytes, and so is the data copied after it.
                 arrPackets[1] = sendLength > MAX_DATA_SZ ? (byte)MAX_DATA_SZ : (byte)sendLength;
                 //add the data to be sent to the packet
                 if (sendLength > 0)
-                    System.Array.Copy(sendData, 0, arrPackets, 2, sendLength);
+                    System.Array.Copy(sendData, 0, arrPackets, 2, arrPackets[1]);
                 //write the packet to AM12
                 response = writeData(arrPackets);
             }

@@ -44,8 +44,8 @@ namespace USB
         }
 
         /// <summary>
-        /// The first connected object among 000C, 0006 and 0007 handles the exchange, in that
-        /// order. Otherwise it goes to the 000A object, whatever that object's state.
+        /// The first connected object among 000C, 0006, 0007, 0106 and 0107 handles the exchange,
+        /// in that order. Otherwise it goes to the 000A object, whatever that object's state.
         /// </summary>
         public static int SendReceive(byte sendCmd, byte[] sendData, ushort sendLength, byte recCmd, byte[] recData, ushort recLength)
         {
@@ -60,6 +60,14 @@ namespace USB
             else if (usbConn_0007.getConnectionState())
             {
                 return usbConn_0007.sendRecieveHID(sendCmd, sendData, sendLength, recCmd, recData, recLength);
+            }
+            else if (usbConn_0106.getConnectionState())
+            {
+                return usbConn_0106.sendRecieveHID(sendCmd, sendData, sendLength, recCmd, recData, recLength);
+            }
+            else if (usbConn_0107.getConnectionState())
+            {
+                return usbConn_0107.sendRecieveHID(sendCmd, sendData, sendLength, recCmd, recData, recLength);
             }
             // assume to be 000A connected device.
             return usbConn_000A.sendRecieveHID(sendCmd, sendData, sendLength, recCmd, recData, recLength);
@@ -273,6 +281,14 @@ namespace USB
         }
         private static void startTxRXThreads()
         {
+            // Stop the workers of an earlier connection, so only one pair reads and writes. The old
+            // receiver's Completed handler is taken off first: it would cancel the new transmitter.
+            if (ReceiveWorker != null)
+            {
+                ReceiveWorker.RunWorkerCompleted -= ReceiveWorker_Completed;
+                ReceiveWorker.CancelAsync();
+                TransmiterWorker.CancelAsync();
+            }
             // Launch thread to handle receiving USB           
             ReceiveWorker = new BackgroundWorker();
             ReceiveWorker.WorkerSupportsCancellation = true;
@@ -351,6 +367,7 @@ namespace USB
             if (TxMsgArrayQue != null)
             {
                 TxMsgArrayQue.Enqueue(newData);
+                rtnStat = true;
             }
 
             return rtnStat;
@@ -403,12 +420,11 @@ namespace USB
                     e.Cancel = true;
                     return;
                 }
-                // This worker is the only consumer of the queue, so a nonzero Count means
-                // TryDequeue gets an item.
-                if (TxMsgArrayQue.Count > 0)
+                // A cancelled worker of an earlier connection may still be taking items, so only
+                // an item that TryDequeue gives is written.
+                byte[] data;
+                if (TxMsgArrayQue.TryDequeue(out data))
                 {
-                    byte[] data;
-                    TxMsgArrayQue.TryDequeue(out data);
                     if (usbConn_000C.getConnectionState())
                     {
                         usbConn_000C.writeData(data);
@@ -506,12 +522,9 @@ namespace USB
                     {
                         cmd = rcvData_64b[1];
                     }
-                    if (UpdateDel != null)
-                    {
-                        // Listeners get type 1 with the whole buffer returned by readData, not a
-                        // copy.
-                        UpdateDel(1, rcvData_64b);
-                    }
+                    // Listeners get type 1 with the whole buffer returned by readData, not a copy.
+                    // The list is read once, so a listener removed meanwhile can't leave it null.
+                    UpdateDel?.Invoke(1, rcvData_64b);
                 }
             }
         }
