@@ -372,8 +372,7 @@ namespace GGP
                                 for (int gg = 0; gg < StaticSettingsGroup.Length; gg++)
                                 {
                                     byte num = StaticSettingsGroup[gg].AvailBitNumber;
-                                    byte byNum = 0;
-                                    byNum = (byte)(num >> 3);
+                                    byte byNum = (byte)(num >> 3);
                                     num = (byte)(num % 8);
                                     // The availability bitmap starts at inData[6], and bit numbers
                                     // count upward through it byte by byte. Camera Settings uses
@@ -483,13 +482,11 @@ namespace GGP
                                                     // 0x80, so configs that use 255 need a reply of at
                                                     // least 38 bytes.
                                                     byte num = StaticConfigs[static_config].StatusBitNumber;
-                                                    byte byNum = 0;
-                                                    byNum = (byte)(num >> 3);
+                                                    byte byNum = (byte)(num >> 3);
                                                     num = (byte)(num % 8);
                                                     StaticConfigs[static_config].StatusAvailable =
                                                         (inData[6 + byNum] & (1 << num)) > 0;
                                                     num = StaticConfigs[static_config].CmdBitNumber;
-                                                    byNum = 0;
                                                     byNum = (byte)(num >> 3);
                                                     num = (byte)(num % 8);
                                                     StaticConfigs[static_config].CmdAvailable =
@@ -1007,89 +1004,89 @@ namespace GGP
                 new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__Telematics__Volume, 8, 255, 255, "NA"),
 
             //VehSet - Language
-                new Static_Setting_Config((ushort)0x4000, 6, 5, 1, "English"),
-                new Static_Setting_Config((ushort)0x4000, 4, 3, 2, "Espanol"),
-                new Static_Setting_Config((ushort)0x4000, 2, 1, 3, "French"),
-                new Static_Setting_Config((ushort)0x4000, 15, 14, 4, "Deutsch"),
-                new Static_Setting_Config((ushort)0x4000, 13, 12, 5, "English_UK"),
-                new Static_Setting_Config((ushort)0x4000, 11, 10, 6, "English_US"),
-                new Static_Setting_Config((ushort)0x4000, 9, 8, 7, "Italiano"),
-                new Static_Setting_Config((ushort)0x4000, 23, 22, 8, "Francais"),
-                new Static_Setting_Config((ushort)0x4000, 21, 20, 9, "Japanese"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 6, 5, 1, "English"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 4, 3, 2, "Espanol"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 2, 1, 3, "French"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 15, 14, 4, "Deutsch"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 13, 12, 5, "English_UK"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 11, 10, 6, "English_US"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 9, 8, 7, "Italiano"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 23, 22, 8, "Francais"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Language, 21, 20, 9, "Japanese"),
 
                 //VehSet - Units
-                new Static_Setting_Config((ushort)0x4001, 5, 4, 1, "English"),
-                new Static_Setting_Config((ushort)0x4001, 3, 2, 2, "US"),
-                new Static_Setting_Config((ushort)0x4001, 1, 0, 3, "Metric"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Units, 5, 4, 1, "English"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Units, 3, 2, 2, "US"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Units, 1, 0, 3, "Metric"),
 
                 //VehSet - Temperature Units
-                new Static_Setting_Config((ushort)0x4002, 7, 255, 255, "NA"),
-                new Static_Setting_Config((ushort)0x4002, 6, 5, 1, "Fahrenheit"),
-                new Static_Setting_Config((ushort)0x4002, 4, 3, 2, "Celsius"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Temperature_Units, 7, 255, 255, "NA"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Temperature_Units, 6, 5, 1, "Fahrenheit"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Temperature_Units, 4, 3, 2, "Celsius"),
 
                 //VehSet - Clock 12hr/24hr
-                new Static_Setting_Config((ushort)0x4004, 7, 6, 0, "12Hr"),
-                new Static_Setting_Config((ushort)0x4004, 5, 4, 1, "24Hr"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Clock_12hr_or_24hr, 7, 6, 0, "12Hr"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Clock_12hr_or_24hr, 5, 4, 1, "24Hr"),
 
                 //VehSet - Date Format
-                new Static_Setting_Config((ushort)0x4006, 7, 6, 0, "MM DD"),
-                new Static_Setting_Config((ushort)0x4006, 5, 4, 1, "DD MM"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Date_Format, 7, 6, 0, "MM DD"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Date_Format, 5, 4, 1, "DD MM"),
 
                 //VehSet - Speed Units
-                new Static_Setting_Config((ushort)0x4007, 6, 5, 1, "Miles"),
-                new Static_Setting_Config((ushort)0x4007, 4, 3, 2, "Kilometers"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Speed_Units, 6, 5, 1, "Miles"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Speed_Units, 4, 3, 2, "Kilometers"),
 
                 //VehSet - Distance Units
-                new Static_Setting_Config((ushort)0x4008, 5, 4, 1, "Miles"),
-                new Static_Setting_Config((ushort)0x4008, 3, 2, 2, "Kilometers"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Distance_Units, 5, 4, 1, "Miles"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Distance_Units, 3, 2, 2, "Kilometers"),
 
                 //VehSet - Consumption Units
-                new Static_Setting_Config((ushort)0x4009, 1, 0, 3, "US"),
-                new Static_Setting_Config((ushort)0x4009, 15, 14, 4, "UK"),
-                new Static_Setting_Config((ushort)0x4009, 13, 12, 5, "L/100km"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Consumption_Units, 1, 0, 3, "US"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Consumption_Units, 15, 14, 4, "UK"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Consumption_Units, 13, 12, 5, "L/100km"),
 
                 //VehSet - Pressure Units
-                new Static_Setting_Config((ushort)0x400A, 5, 4, 1, "PSI"),
-                new Static_Setting_Config((ushort)0x400A, 3, 2, 2, "KPA"),
-                new Static_Setting_Config((ushort)0x400A, 1, 0, 3, "BAR"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Pressure_Units, 5, 4, 1, "PSI"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Pressure_Units, 3, 2, 2, "KPA"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Pressure_Units, 1, 0, 3, "BAR"),
 
                 //VehSet - Engine Off Power Delay
-                new Static_Setting_Config((ushort)0x400B, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x400B, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400B, 3, 2, 2, "Sound Only"),
-                new Static_Setting_Config((ushort)0x400B, 1, 0, 3, "Sound and Display"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Engine_Off_Power_Delay, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Engine_Off_Power_Delay, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Engine_Off_Power_Delay, 3, 2, 2, "Sound Only"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Engine_Off_Power_Delay, 1, 0, 3, "Sound and Display"),
 
                 //VehSet - Auto Park Brake
-                new Static_Setting_Config((ushort)0x400C, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x400C, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400C, 3, 2, 2, "On with Tow Bar"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Auto_Park_Brake, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Auto_Park_Brake, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Auto_Park_Brake, 3, 2, 2, "On with Tow Bar"),
 
                 //VehSet - Display Trip
-                new Static_Setting_Config((ushort)0x400D, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x400D, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400D, 3, 2, 2, "Sound Only"),
-                new Static_Setting_Config((ushort)0x400D, 1, 0, 3, "Sound and Display"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Display_Trip, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Display_Trip, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Display_Trip, 3, 2, 2, "Sound Only"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Display_Trip, 1, 0, 3, "Sound and Display"),
 
                 //VehSet - Compass Calibration
-                new Static_Setting_Config((ushort)0x400F, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x400F, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x400F, 3, 2, 2, "Sound Only"),
-                new Static_Setting_Config((ushort)0x400F, 1, 0, 3, "Sound and Display"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Compass_Calibration, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Compass_Calibration, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Compass_Calibration, 3, 2, 2, "Sound Only"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Compass_Calibration, 1, 0, 3, "Sound and Display"),
 
                 //VehSet - Park Brake Service
-                new Static_Setting_Config((ushort)0x4011, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x4011, 5, 4, 1, "On"),
-                new Static_Setting_Config((ushort)0x4011, 3, 2, 2, "Driver and Passenger"),
-                new Static_Setting_Config((ushort)0x4011, 1, 0, 3, "Driver"),
-                new Static_Setting_Config((ushort)0x4011, 15, 14, 4, "Passenger"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Park_Brake_Service, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Park_Brake_Service, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Park_Brake_Service, 3, 2, 2, "Driver and Passenger"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Park_Brake_Service, 1, 0, 3, "Driver"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Park_Brake_Service, 15, 14, 4, "Passenger"),
 
                 //VehSet - Tire Pressure Calibration
-                new Static_Setting_Config((ushort)0x4012, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x4012, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Tire_Pressure_Calibration, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Tire_Pressure_Calibration, 5, 4, 1, "On"),
 
                 //VehSet - Trailer Brake Setting
-                new Static_Setting_Config((ushort)0x4013, 7, 6, 0, "Off"),
-                new Static_Setting_Config((ushort)0x4013, 5, 4, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Trailer_Brake_Setting, 7, 6, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehSet__Trailer_Brake_Setting, 5, 4, 1, "On"),
 
             //Infotainment - Gain
                 new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__Infotainment__Volume, 7, 6, 0, "Off"),
@@ -1148,19 +1145,19 @@ namespace GGP
                 new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__Infotainment__Speed_Compensated_Volume, 255, 1, 3, "Decrement by 1"),
 
             //Vehicle Control - Rear Head Rest Fold
-                new Static_Setting_Config((ushort)0xA000, 6, 5, 0, "Fold to Off"),
-                new Static_Setting_Config((ushort)0xA000, 4, 3, 1, "Fold to On"),
-                new Static_Setting_Config((ushort)0xA000, 255, 2, 2, "Fold/Unfold Head Rest"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Head_Rest_Fold, 6, 5, 0, "Fold to Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Head_Rest_Fold, 4, 3, 1, "Fold to On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Head_Rest_Fold, 255, 2, 2, "Fold/Unfold Head Rest"),
 
                 //Vehicle Control - Rear Sunshade
-                new Static_Setting_Config((ushort)0xA001, 6, 5, 0, "Sunshade to Off"),
-                new Static_Setting_Config((ushort)0xA001, 4, 3, 1, "Sunshade to On"),
-                new Static_Setting_Config((ushort)0xA001, 255, 2, 2, "Toggle Sunshade"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Sunshade, 6, 5, 0, "Sunshade to Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Sunshade, 4, 3, 1, "Sunshade to On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Rear_Sunshade, 255, 2, 2, "Toggle Sunshade"),
 
                 //Vehicle Control - Auto Start/Stop
-                new Static_Setting_Config((ushort)0xA002, 5, 255, 0, "Off"),
-                new Static_Setting_Config((ushort)0xA002, 6, 255, 1, "On"),
-                new Static_Setting_Config((ushort)0xA002, 255, 4, 2, "Toggle Auto Start/Stop")
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Auto_Start_Stop, 5, 255, 0, "Off"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Auto_Start_Stop, 6, 255, 1, "On"),
+                new Static_Setting_Config(GGP_Settings_Enum.GGP_ModuleID__VehControls__Auto_Start_Stop, 255, 4, 2, "Toggle Auto Start/Stop")
         };
 
         /// <summary>
