@@ -146,8 +146,6 @@ namespace RadioPRO.ConfigurePages
 
                     lbl1.Content = item.name;
 
-                    int longestName = 0;
-
                     tb1.Text = Convert.ToString(item.enumValue);
 
 

@@ -35,13 +35,13 @@ namespace RadioPRO.ConfigurePages
         {
             UpdatingValues = true;
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
-            GGPDevice.GGP_Setting SET_VOLUME = settings.Find(x => x.id == 0xB000);
-            GGPDevice.GGP_Setting SET_FADE = settings.Find(x => x.id == 0xB001);
-            GGPDevice.GGP_Setting SET_BALANCE = settings.Find(x => x.id == 0xB002);
-            GGPDevice.GGP_Setting SET_TREBLE = settings.Find(x => x.id == 0xB003);
-            GGPDevice.GGP_Setting SET_MID = settings.Find(x => x.id == 0xB004);
-            GGPDevice.GGP_Setting SET_BASS = settings.Find(x => x.id == 0xB005);
-            GGPDevice.GGP_Setting SET_SURROUND = settings.Find(x => x.id == 0xB006);
+            GGPDevice.GGP_Setting SET_VOLUME = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Volume);
+            GGPDevice.GGP_Setting SET_FADE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Fade);
+            GGPDevice.GGP_Setting SET_BALANCE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Balance);
+            GGPDevice.GGP_Setting SET_TREBLE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Treble);
+            GGPDevice.GGP_Setting SET_MID = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Midrange);
+            GGPDevice.GGP_Setting SET_BASS = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Bass);
+            GGPDevice.GGP_Setting SET_SURROUND = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Surround_Mode);
 
             if (SET_VOLUME.id > 0)
             {
@@ -180,7 +180,7 @@ namespace RadioPRO.ConfigurePages
             // the new value. Nothing is written if the device no longer reports the setting.
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_VOLUME = settings.Find(x => x.id == 0xB000);
+            GGPDevice.GGP_Setting SET_VOLUME = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Volume);
 
             if (SET_VOLUME.id > 0)
             {
@@ -199,7 +199,7 @@ namespace RadioPRO.ConfigurePages
             }
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_FADE = settings.Find(x => x.id == 0xB001);
+            GGPDevice.GGP_Setting SET_FADE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Fade);
 
             // This reverses the centring done in UpdateAllValues. With a slider range of -7 to 7,
             // half the span is 7, so slider 3 is sent as 10.
@@ -220,7 +220,7 @@ namespace RadioPRO.ConfigurePages
             }
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_BALANCE = settings.Find(x => x.id == 0xB002);
+            GGPDevice.GGP_Setting SET_BALANCE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Balance);
 
             int ivl = (int)e.NewValue;
             // This is the same shift as for fade. For a range of -6 to 6, half the span is 6, so
@@ -241,7 +241,7 @@ namespace RadioPRO.ConfigurePages
             }
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_TREBLE = settings.Find(x => x.id == 0xB003);
+            GGPDevice.GGP_Setting SET_TREBLE = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Treble);
 
             int ivl = (int)e.NewValue;
             // This uses the same shift back to the device's 0-based value as balance.
@@ -261,7 +261,7 @@ namespace RadioPRO.ConfigurePages
             }
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_MID = settings.Find(x => x.id == 0xB004);
+            GGPDevice.GGP_Setting SET_MID = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Midrange);
 
             int ivl = (int)e.NewValue;
             // This uses the same shift back to the device's 0-based value as balance.
@@ -281,7 +281,7 @@ namespace RadioPRO.ConfigurePages
             }
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_BASS = settings.Find(x => x.id == 0xB005);
+            GGPDevice.GGP_Setting SET_BASS = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__EQ_Bass);
 
             int ivl = (int)e.NewValue;
             // This uses the same shift back to the device's 0-based value as balance.
@@ -298,7 +298,7 @@ namespace RadioPRO.ConfigurePages
             ComboBox cmb = (ComboBox)sender;
             List<GGPDevice.GGP_Setting> settings = GGPDev.GetSettings(GGPDevice.Group_Key_Enum.INFOTAINMENT);
 
-            GGPDevice.GGP_Setting SET_SURROUND = settings.Find(x => x.id == 0xB006);
+            GGPDevice.GGP_Setting SET_SURROUND = settings.Find(x => x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Infotainment__Surround_Mode);
 
             if (SET_SURROUND.id > 0)
             {

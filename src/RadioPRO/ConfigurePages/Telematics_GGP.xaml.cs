@@ -25,8 +25,8 @@ namespace RadioPRO.ConfigurePages
             List<GGPDevice.GGP_Setting> setting = this.GGPDev.GetSettings(GGPDevice.Group_Key_Enum.TELEMATICS);
             // Find returns the default when no setting has the id. The checks below treat an id of
             // 0 as not reported.
-            GGPDevice.GGP_Setting gainChk = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == 12289; });
-            GGPDevice.GGP_Setting telematicsActive = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == 12288; });
+            GGPDevice.GGP_Setting gainChk = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Telematics__Volume; });
+            GGPDevice.GGP_Setting telematicsActive = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Telematics__Active; });
 
 
                 //Respond to gain check
@@ -44,8 +44,8 @@ namespace RadioPRO.ConfigurePages
                         this.GainDP.IsEnabled = false;
                     }
                     this.SliderGain.Value = gainChk.value;
-                    this.SliderGain.Minimum = (double)gainChk.minValue;
-                    this.SliderGain.Maximum = (double)gainChk.maxValue;
+                    this.SliderGain.Minimum = gainChk.minValue;
+                    this.SliderGain.Maximum = gainChk.maxValue;
 
                     this.GainDP.Visibility = Visibility.Visible;
                 }
@@ -88,7 +88,7 @@ namespace RadioPRO.ConfigurePages
             }
 
             List<GGPDevice.GGP_Setting> setting = this.GGPDev.GetSettings(GGPDevice.Group_Key_Enum.TELEMATICS);
-            GGPDevice.GGP_Setting gainChk = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == 12289; });
+            GGPDevice.GGP_Setting gainChk = setting.Find(delegate (GGPDevice.GGP_Setting x) { return x.id == (ushort)GGPDevice.GGP_Settings_Enum.GGP_ModuleID__Telematics__Volume; });
             if(gainChk.id > 0)
             {
                 // The cast truncates toward zero, so 7.8 becomes 7.
