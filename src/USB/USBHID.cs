@@ -215,7 +215,7 @@ namespace USB
                     // change which device is opened.
                     usbDriver.CT_CreateFile(devicePath);
                     //retrieve the pointer    
-                    IntPtr answer = System.Runtime.InteropServices.Marshal.AllocHGlobal(126);
+                    IntPtr answer = Marshal.AllocHGlobal(126);
                     // A zero first character makes the buffer read as an empty string if the
                     // serial call writes nothing. 126 bytes hold 63 UTF-16 characters, terminator
                     // included.
@@ -311,7 +311,7 @@ namespace USB
         public string getSerialNumber() 
         {
             //retrieve the pointer    
-            IntPtr answer = System.Runtime.InteropServices.Marshal.AllocHGlobal(126);
+            IntPtr answer = Marshal.AllocHGlobal(126);
             Marshal.WriteInt16(answer, 0);
             if (usbDriver != null)
                 usbDriver.CT__HidD_GetSerialNumberString(usbDriver.HidHandle, answer, 126);
@@ -368,7 +368,7 @@ namespace USB
 
                     usbDriver.CT_CreateFile(devicePath);
                     //retrieve the pointer    
-                    IntPtr answer = System.Runtime.InteropServices.Marshal.AllocHGlobal(126);
+                    IntPtr answer = Marshal.AllocHGlobal(126);
                     Marshal.WriteInt16(answer, 0);
                     usbDriver.CT__HidD_GetSerialNumberString(usbDriver.HidHandle, answer, 126);
 
@@ -459,7 +459,7 @@ namespace USB
 
                         usbDriver.CT_CreateFile(devicePath);
                         //retrieve the pointer    
-                        IntPtr answer = System.Runtime.InteropServices.Marshal.AllocHGlobal(126);
+                        IntPtr answer = Marshal.AllocHGlobal(126);
                         Marshal.WriteInt16(answer, 0);
                         usbDriver.CT__HidD_GetSerialNumberString(usbDriver.HidHandle, answer, 126);
                         //get serial number from the answer pointer
@@ -537,12 +537,10 @@ namespace USB
 
                 try
                 {
-                    int numPackets = TX_MAX_PKT_SZ;
-
                     int i = 0;
                     while (i < bDataToWrite.Length)
                     {
-                        byte[] data = new byte[numPackets];
+                        byte[] data = new byte[TX_MAX_PKT_SZ];
 
                         data[0] = 0;
 
@@ -556,14 +554,12 @@ namespace USB
                             }
                             else // Once the length of the byte[] is reached, the remaining packet is filled with 0's
                             {
-                                data[m] = Convert.ToByte(0);
+                                data[m] = 0;
                             }
                         }
 
                         int nBytesWritten = 0;
-                        int writeStatus = 0;
-
-                        writeStatus = usbDriver.CT_WriteFile(usbDriver.HidHandle, ref data[0], data.Length, ref nBytesWritten, 0);
+                        int writeStatus = usbDriver.CT_WriteFile(usbDriver.HidHandle, ref data[0], data.Length, ref nBytesWritten, 0);
                         // A -1 from the write closes the handle and starts a fresh search for the
                         // first matching device. This packet still counts as failed.
                         if (writeStatus == -1)
@@ -571,7 +567,7 @@ namespace USB
                             usbDriver.CT_CloseHandle(usbDriver.HidHandle);
                             detectDevice();
                         }
-                        status = ((writeStatus > 0) ? true : false);
+                        status = writeStatus > 0;
                     }
                 }
 
@@ -619,7 +615,7 @@ namespace USB
             if (sendCmd != 0)
             {
                 //clear response packet
-                arrPackets[0] = (byte)sendCmd;
+                arrPackets[0] = sendCmd;
                 // The length byte is capped at 62 (MAX_DATA_SZ), the room left after the command
                 // and length bytes, and so is the data copied after it.
                 arrPackets[1] = sendLength > MAX_DATA_SZ ? (byte)MAX_DATA_SZ : (byte)sendLength;

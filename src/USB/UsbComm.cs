@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using USB;
 using System.ComponentModel;
 using System.Windows;
 using System.Collections.Concurrent;
